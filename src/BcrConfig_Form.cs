@@ -826,13 +826,13 @@ namespace SyriLio
             System.Drawing.SolidBrush sb_title = new System.Drawing.SolidBrush(System.Drawing.Color.Gold);
             System.Drawing.SolidBrush sb_button = new System.Drawing.SolidBrush(System.Drawing.Color.Azure);
 
-            this.Font = new System.Drawing.Font(Setting_Tab.Font, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font bold_font = new System.Drawing.Font(Setting_Tab.Font, System.Drawing.FontStyle.Bold);
 
             for (byte i = 0; i < Setting_Tab.TabPages.Count; ++i)
             {
                 System.Drawing.Rectangle r = Setting_Tab.GetTabRect(i);
 
-                e.Graphics.DrawString(Setting_Tab.TabPages[i].Text, i == e.Index ? this.Font : Setting_Tab.Font, i == e.Index? sb_title : sb_button, r, stringFormat);
+                e.Graphics.DrawString(Setting_Tab.TabPages[i].Text, i == e.Index ? bold_font : Setting_Tab.Font, i == e.Index? sb_title : sb_button, r, stringFormat);
             }
         }
     }
