@@ -312,7 +312,7 @@ namespace SyriLio
 
                 // redundancy_check is stored one higher than the index. 0 and values outside the
                 // guarded range select the first entry.
-                if(redundancy_check > 0 && redundancy_check < RedundancyCheck_comboBox.Items.Count)
+                if(redundancy_check > 0 && redundancy_check <= RedundancyCheck_comboBox.Items.Count)
                     RedundancyCheck_comboBox.SelectedIndex = redundancy_check - 1;
                 else
                     RedundancyCheck_comboBox.SelectedIndex = 0;
