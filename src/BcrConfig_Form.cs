@@ -200,8 +200,6 @@ namespace SyriLio
             else
                 saving_NG_image = false;
 
-            save_NG_checkBox.Checked = saving_NG_image;
-
             objResult = keyToCheck.GetValue("Path");
 
             // Without a stored path, saving_path keeps its empty initial value.
@@ -214,6 +212,10 @@ namespace SyriLio
             }
 
             keyToCheck.Close();
+
+            // Checking the box raises save_NG_CheckedChanged, which opens and closes the same key.
+            // Under Mono that empties this key's values, so the box is set once the key is read.
+            save_NG_checkBox.Checked = saving_NG_image;
 
             if (localUI == "zh-CN")
             {
