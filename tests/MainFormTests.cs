@@ -81,6 +81,14 @@ namespace SyriLio.Tests
 		T Bcr<T>(string name) { return Get<T>(bcr, name); }
 		T Cam<T>(string name) { return Get<T>(camera, name); }
 
+		/// <summary>Opens the settings tab that holds the button, then clicks it.</summary>
+		void Click(string button)
+		{
+			Button b = Bcr<Button>(button);
+			Bcr<TabControl>("Setting_Tab").SelectedTab = (TabPage)b.Parent;
+			b.PerformClick();
+		}
+
 		static void Pump(int ms)
 		{
 			DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -120,7 +128,7 @@ namespace SyriLio.Tests
 			Assert.Equal(reader.scan_mode - 1, Bcr<ComboBox>("ScanMode_comboBox").SelectedIndex);
 			Assert.Equal(reader.illum_level, Cam<ComboBox>("illum_level_comboBox").SelectedIndex);
 			Assert.Equal("Exposure : Auto", Cam<Label>("exp_value_label").Text);
-			Assert.Empty(Sent(""));
+			Assert.Equal("", output.ToString());
 		}
 
 		[Fact]
@@ -134,6 +142,354 @@ namespace SyriLio.Tests
 
 			string raw_version = Assembly.GetEntryAssembly().GetName().Version.ToString();
 			Assert.Equal("Version: V" + raw_version.Remove(5) + "\r\nCopyright ©2025", version);
+		}
+
+		[Fact]
+		public void Code_types_map_items_to_their_bits()
+		{
+			Start();
+			CheckedListBox list = Bcr<CheckedListBox>("Barcode_checkedList");
+
+			Click("disable_all_button");
+			Assert.Equal(0, reader.enabled_bcr);
+
+			Click("enable_all_button");
+			Assert.Equal(0x3F8FFFFF, reader.enabled_bcr);
+
+			Click("disable_all_button");
+			list.SetItemChecked(3, true);       // QR
+			list.SetItemChecked(7, true);       // UPC A
+			list.SelectedIndex = 7;
+			Assert.Equal((1 << 26) | 1, reader.enabled_bcr);
+			Assert.Contains("enabled_bcr=0x04000001", Sent("scan").Last());
+		}
+
+		[Fact]
+		public void Scan_settings_are_sent()
+		{
+			Start();
+
+			Bcr<ComboBox>("ScanMode_comboBox").SelectedIndex = 2;
+			Bcr<NumericUpDown>("MDT_numeric").Value = 1500;
+			Bcr<ComboBox>("RedundancyCheck_comboBox").SelectedIndex = 1;
+			Bcr<ComboBox>("SamecodeTime_comboBox").SelectedIndex = 3;
+			Bcr<ComboBox>("EndingChar_comboBox").SelectedIndex = 3;
+
+			Assert.Contains("scan_mode=3 max_decode_time=15 redundancy_check=2 samecode_time=150 ending_char=3 ", Sent("scan").Last());
+		}
+
+		[Fact]
+		public void Multi_code_reading_is_sent_only_when_it_changes()
+		{
+			Start();
+
+			Bcr<ComboBox>("MCR_mode_comboBox").SelectedIndex = 2;
+			Assert.Equal(new[] { "mcr: mcr_mode=2 mc_interval_char=0x2C" }, Sent("mcr"));
+
+			Bcr<ComboBox>("ScanMode_comboBox").SelectedIndex = 3;
+			Assert.Empty(Sent("mcr"));
+
+			Bcr<ComboBox>("MCR_itc_comboBox").SelectedIndex = 3;
+			Assert.Equal(new[] { "mcr: mcr_mode=2 mc_interval_char=0x21" }, Sent("mcr"));
+
+			Bcr<ComboBox>("MCR_itc_comboBox").SelectedIndex = 1;
+			Assert.Equal(new[] { "mcr: mcr_mode=2 mc_interval_char=0x0D" }, Sent("mcr"));
+		}
+
+		[Fact]
+		public void Reading_region_sends_only_accepted_bounds()
+		{
+			Start();
+			NumericUpDown xs = Bcr<NumericUpDown>("ROI_xs_numeric");
+			NumericUpDown xe = Bcr<NumericUpDown>("ROI_xe_numeric");
+
+			xe.Value = 60;
+			Assert.Equal(60, reader.ROI_xe);
+			Assert.Equal(0, dialogs);
+
+			// A start above the end is warned about and put back to 0.
+			xs.Value = 70;
+			Pump(300);
+			Assert.Equal(1, dialogs);
+			Assert.Equal(0, xs.Value);
+			Assert.DoesNotContain(Sent("scan"), l => l.Contains("ROI_xs=70"));
+
+			// Too narrow after the start was raised: the end is pushed to 100.
+			xs.Value = 50;
+			Pump(300);
+			Assert.Equal(2, dialogs);
+			Assert.Equal(100, xe.Value);
+			string[] sent = Sent("scan");
+			Assert.Contains("ROI_xs=50 ROI_xe=100 ", sent.Last());
+			Assert.DoesNotContain(sent, l => l.Contains("ROI_xs=50 ROI_xe=60 "));
+		}
+
+		[Fact]
+		public void Coordinates_and_buffering_are_sent()
+		{
+			Start();
+
+			Bcr<ComboBox>("TxCoord_comboBox").SelectedIndex = 1;
+			Bcr<ComboBox>("data_buffering_comboBox").SelectedIndex = 1;
+
+			Assert.Equal("tx_coord: enable_tx_coord=1 enable_data_buffering=1", Sent("tx_coord").Last());
+		}
+
+		[Fact]
+		public void Trigger_and_beep_are_sent_with_the_scan_settings()
+		{
+			Start();
+
+			Bcr<ComboBox>("TrgPulse_comboBox").SelectedIndex = 1;
+			Bcr<ComboBox>("GdBeepFreq_comboBox").SelectedIndex = 0;
+			Bcr<ComboBox>("GdBeep_comboBox").SelectedIndex = 0;
+
+			Assert.Contains("trg_pulse=1 good_read_beep=0 good_read_beep_freq=1 ", Sent("scan").Last());
+			Assert.Empty(Sent("io"));
+		}
+
+		[Fact]
+		public void Software_trigger_and_no_read_message_carry_their_terminator()
+		{
+			Start();
+			ComboBox terminator = Bcr<ComboBox>("no_read_comboBox");
+			TextBox no_read = Bcr<TextBox>("no_read_textBox");
+
+			// The reader's "NoRead\r\n" is split into text and terminator on load.
+			Assert.Equal("NoRead", no_read.Text);
+			Assert.Equal(1, terminator.SelectedIndex);
+
+			Bcr<TextBox>("sw_scan_textBox").Text = "GO";
+			no_read.Text = "NG";
+			Assert.Equal("io: scan_cmd_str=\"GO\" no_read_str=\"NG\\r\\n\"", Sent("io").Last());
+			terminator.SelectedIndex = 2;
+			Assert.Equal("NG\r", reader.no_read_str);
+			terminator.SelectedIndex = 0;
+			Assert.Equal("NG", reader.no_read_str);
+			terminator.SelectedIndex = 3;
+			Assert.Equal("NG\t", reader.no_read_str);
+
+			bcr.Hide();
+			bcr.Show();
+			Assert.Equal("NG", no_read.Text);
+			Assert.Equal(3, terminator.SelectedIndex);
+		}
+
+		[Fact]
+		public void Redundancy_check_three_times_is_shown_and_sent_again()
+		{
+			Start();
+			ComboBox redundancy = Bcr<ComboBox>("RedundancyCheck_comboBox");
+
+			redundancy.SelectedIndex = 2;
+			Assert.Equal(3, reader.redundancy_check);
+			bcr.Hide();
+			bcr.Show();
+			Assert.Equal("  3 Times", redundancy.SelectedItem);
+
+			Bcr<ComboBox>("ScanMode_comboBox").SelectedIndex = 2;
+			Assert.Contains("redundancy_check=3 ", Sent("scan").Last());
+		}
+
+		[Fact]
+		public void Compare_data_is_taken_from_a_code_scanned_while_the_box_is_open()
+		{
+			Start();
+			on_dialog = f => Scan("4711");
+
+			Click("cmp_data_button");
+
+			Assert.Equal(1, dialogs);
+			Assert.Equal("4711", reader.cmp_data);
+			Assert.Equal("cmp: cmp_enable=0 cmp_alarm=1 cmp_size=4 cmp_data=\"4711\"", Sent("cmp").Last());
+		}
+
+		[Fact]
+		public void Typed_compare_data_wins_over_a_scanned_code()
+		{
+			Start();
+			on_dialog = f =>
+			{
+				Scan("4711");
+				f.Controls.OfType<TextBox>().Single().Text = "TYPED";
+				f.AcceptButton.PerformClick();
+			};
+
+			Click("cmp_data_button");
+
+			Assert.Equal("TYPED", reader.cmp_data);
+			Assert.Equal("TYPED", Bcr<TextBox>("cmp_data_textBox").Text);
+		}
+
+		[Fact]
+		public void Comparison_is_refused_without_data_or_image_folder()
+		{
+			Start();
+			CheckBox enable = Bcr<CheckBox>("enable_cmp_checkBox");
+
+			// Empty compare data: a message, the box unchecks itself and the reader gets 0.
+			enable.Checked = true;
+			Assert.Equal(1, dialogs);
+			Assert.False(enable.Checked);
+			Assert.Equal(new[] { "cmp: cmp_enable=0 cmp_alarm=1 cmp_size=0 cmp_data=\"\"" }, Sent("cmp"));
+
+			on_dialog = f =>
+			{
+				f.Controls.OfType<TextBox>().Single().Text = "4711";
+				f.AcceptButton.PerformClick();
+			};
+			Click("cmp_data_button");
+			on_dialog = null;
+			Sent("cmp");
+
+			// NG images saved but no folder chosen: a message and nothing is sent.
+			Bcr<CheckBox>("save_NG_checkBox").Checked = true;
+			enable.Checked = true;
+			Assert.Equal(3, dialogs);
+			Assert.Empty(Sent("cmp"));
+		}
+
+		[Fact]
+		public void Comparison_on_with_its_alarm_is_sent()
+		{
+			Start();
+			on_dialog = f =>
+			{
+				f.Controls.OfType<TextBox>().Single().Text = "4711";
+				f.AcceptButton.PerformClick();
+			};
+			Click("cmp_data_button");
+
+			Bcr<ComboBox>("cmp_alarm_comboBox").SelectedIndex = 1;
+			Bcr<CheckBox>("enable_cmp_checkBox").Checked = true;
+
+			Assert.Equal("cmp: cmp_enable=1 cmp_alarm=2 cmp_size=4 cmp_data=\"4711\"", Sent("cmp").Last());
+		}
+
+		[Fact]
+		public void NG_reads_save_their_image_into_the_chosen_folder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "syrilio-ng-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\SyriLio");
+			key.SetValue("Path", folder);
+			key.Close();
+			Start();
+			on_dialog = f =>
+			{
+				f.Controls.OfType<TextBox>().Single().Text = "4711";
+				f.AcceptButton.PerformClick();
+			};
+			Click("cmp_data_button");
+			Bcr<CheckBox>("save_NG_checkBox").Checked = true;
+			Bcr<CheckBox>("enable_cmp_checkBox").Checked = true;
+
+			Scan("4711");
+			Assert.Empty(Directory.GetFiles(folder));
+
+			Scan("0815");
+			Assert.Single(Directory.GetFiles(folder, "NG_*.png"));
+			Directory.Delete(folder, true);
+
+			// The choice is kept for the next start.
+			using (BcrConfig_Form next = new BcrConfig_Form())
+			{
+				Assert.True(next.saving_NG_image);
+				Assert.Equal(folder, next.saving_path);
+			}
+		}
+
+		[Fact]
+		public void Browse_keeps_the_chosen_folder()
+		{
+			Start();
+			on_dialog = f =>
+			{
+				TreeView folders = f.Controls.OfType<TreeView>().Single();
+				folders.SelectedNode = folders.Nodes[0];
+				f.AcceptButton.PerformClick();
+			};
+
+			Click("cmp_browse_button");
+
+			string chosen = Bcr<TextBox>("image_saving_path").Text;
+			Assert.NotEmpty(chosen);
+			Assert.Equal(chosen, bcr.saving_path);
+			Assert.Equal(chosen, Registry.CurrentUser.OpenSubKey("SOFTWARE\\SyriLio").GetValue("Path"));
+		}
+
+		[Fact]
+		public void Aiming_and_illumination_are_sent()
+		{
+			Start();
+
+			Cam<ComboBox>("aiming_comboBox").SelectedIndex = 2;
+			Cam<ComboBox>("illum_level_comboBox").SelectedIndex = 3;
+			Cam<ComboBox>("illum_led_comboBox").SelectedIndex = 4;
+
+			Assert.StartsWith("camera: aiming_setting=2 illum_level=3 illum_led=4 ", Sent("camera").Last());
+		}
+
+		[Fact]
+		public void Exposure_and_gain_are_sent_once_after_the_sliders_rest()
+		{
+			Start();
+			TrackBar exposure = Cam<TrackBar>("exp_value_bar");
+			TrackBar gain = Cam<TrackBar>("gain_value_bar");
+
+			Cam<CheckBox>("auto_mode_checkbox").Checked = false;
+			Assert.Contains("enable_auto_mode=0 exp_value=500 gain_value=16", Sent("camera").Last());
+			Assert.Equal(500, exposure.Value);
+
+			exposure.Value = 700;
+			exposure.Value = 800;
+			gain.Value = 40;
+			Assert.Equal("Exposure : 800", Cam<Label>("exp_value_label").Text);
+			Assert.Empty(Sent("camera"));
+
+			Pump(500);
+			Assert.Equal(new[] { "camera: aiming_setting=1 illum_level=2 illum_led=0 enable_auto_mode=0 exp_value=800 gain_value=40" }, Sent("camera"));
+		}
+
+		[Fact]
+		public void Auto_tuning_shows_the_tuned_exposure_and_gain()
+		{
+			Start();
+			Cam<ComboBox>("illum_level_comboBox").SelectedIndex = 3;
+
+			Cam<Button>("exp_tuning_button").PerformClick();
+
+			Assert.False(Cam<CheckBox>("auto_mode_checkbox").Checked);
+			Assert.Equal(reader.exp_value, Cam<TrackBar>("exp_value_bar").Value);
+			Assert.Equal(reader.gain_value, Cam<TrackBar>("gain_value_bar").Value);
+			Assert.Equal("Exposure : " + reader.exp_value, Cam<Label>("exp_value_label").Text);
+			Assert.Equal("Gain : " + reader.gain_value, Cam<Label>("gain_value_label").Text);
+			Assert.True(Cam<TrackBar>("exp_value_bar").Enabled);
+		}
+
+		[Fact]
+		public void Chinese_ui_lists_keep_their_order_and_values()
+		{
+			System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+			Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-CN");
+			try
+			{
+				Start();
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentUICulture = culture;
+			}
+
+			Assert.Equal("  连续读码模式", Bcr<ComboBox>("ScanMode_comboBox").Items[2]);
+			Assert.Equal("  校验 3 次", Bcr<ComboBox>("RedundancyCheck_comboBox").Items[2]);
+			Assert.Equal("  高亮度", Cam<ComboBox>("illum_level_comboBox").Items[3]);
+			Assert.Equal("停止识读并发送 NG 讯号", Bcr<ComboBox>("cmp_alarm_comboBox").Items[1]);
+
+			Bcr<ComboBox>("ScanMode_comboBox").SelectedIndex = 2;
+			Assert.Contains("scan_mode=3 ", Sent("scan").Last());
+			Cam<CheckBox>("auto_mode_checkbox").Checked = false;
+			Assert.Equal("曝光 : 500", Cam<Label>("exp_value_label").Text);
 		}
 	}
 }
