@@ -107,6 +107,18 @@ namespace SyriLio.Tests
 			return lines.Where(l => l.StartsWith(group + ":")).ToArray();
 		}
 
+		/// <summary>Types the compare data into the box that "Input data" opens.</summary>
+		void InputCompareData(string data)
+		{
+			on_dialog = f =>
+			{
+				f.Controls.OfType<TextBox>().Single().Text = data;
+				f.AcceptButton.PerformClick();
+			};
+			Click("cmp_data_button");
+			on_dialog = null;
+		}
+
 		/// <summary>Decodes a code on another thread, as the reader's input thread does.</summary>
 		void Scan(string code)
 		{
@@ -333,19 +345,14 @@ namespace SyriLio.Tests
 			Assert.False(enable.Checked);
 			Assert.Equal(new[] { "cmp: cmp_enable=0 cmp_alarm=1 cmp_size=0 cmp_data=\"\"" }, Sent("cmp"));
 
-			on_dialog = f =>
-			{
-				f.Controls.OfType<TextBox>().Single().Text = "4711";
-				f.AcceptButton.PerformClick();
-			};
-			Click("cmp_data_button");
-			on_dialog = null;
+			InputCompareData("4711");
 			Sent("cmp");
 
 			// NG images saved but no folder chosen: a message and nothing is sent.
 			Bcr<CheckBox>("save_NG_checkBox").Checked = true;
 			enable.Checked = true;
 			Assert.Equal(3, dialogs);
+			Assert.True(enable.Checked);
 			Assert.Empty(Sent("cmp"));
 		}
 
@@ -353,12 +360,7 @@ namespace SyriLio.Tests
 		public void Comparison_on_with_its_alarm_is_sent()
 		{
 			Start();
-			on_dialog = f =>
-			{
-				f.Controls.OfType<TextBox>().Single().Text = "4711";
-				f.AcceptButton.PerformClick();
-			};
-			Click("cmp_data_button");
+			InputCompareData("4711");
 
 			Bcr<ComboBox>("cmp_alarm_comboBox").SelectedIndex = 1;
 			Bcr<CheckBox>("enable_cmp_checkBox").Checked = true;
@@ -375,12 +377,7 @@ namespace SyriLio.Tests
 			key.SetValue("Path", folder);
 			key.Close();
 			Start();
-			on_dialog = f =>
-			{
-				f.Controls.OfType<TextBox>().Single().Text = "4711";
-				f.AcceptButton.PerformClick();
-			};
-			Click("cmp_data_button");
+			InputCompareData("4711");
 			Bcr<CheckBox>("save_NG_checkBox").Checked = true;
 			Bcr<CheckBox>("enable_cmp_checkBox").Checked = true;
 
@@ -415,7 +412,8 @@ namespace SyriLio.Tests
 			string chosen = Bcr<TextBox>("image_saving_path").Text;
 			Assert.NotEmpty(chosen);
 			Assert.Equal(chosen, bcr.saving_path);
-			Assert.Equal(chosen, Registry.CurrentUser.OpenSubKey("SOFTWARE\\SyriLio").GetValue("Path"));
+			using (RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\SyriLio"))
+				Assert.Equal(chosen, key.GetValue("Path"));
 		}
 
 		[Fact]
