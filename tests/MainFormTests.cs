@@ -221,14 +221,12 @@ namespace SyriLio.Tests
 
 			// A start above the end is warned about and put back to 0.
 			xs.Value = 70;
-			Pump(300);
 			Assert.Equal(1, dialogs);
 			Assert.Equal(0, xs.Value);
 			Assert.DoesNotContain(Sent("scan"), l => l.Contains("ROI_xs=70"));
 
 			// Too narrow after the start was raised: the end is pushed to 100.
 			xs.Value = 50;
-			Pump(300);
 			Assert.Equal(2, dialogs);
 			Assert.Equal(100, xe.Value);
 			string[] sent = Sent("scan");
