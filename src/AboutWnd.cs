@@ -27,9 +27,9 @@ namespace SyriLio
                 "00000 Sampletown / Germany";
 
             // The version comes from the entry assembly, so it shows the launching program's
-            // version rather than this class's assembly.
-            string raw_version = System.Reflection.Assembly.GetEntryAssembly().GetName().Version.ToString();
-            this.version_label.Text = "Version: V" + raw_version.Remove(5) + "\r\nCopyright ©2025";
+            // version rather than this class's assembly. Major, minor and build are shown.
+            string raw_version = System.Reflection.Assembly.GetEntryAssembly().GetName().Version.ToString(3);
+            this.version_label.Text = "Version: V" + raw_version + "\r\nCopyright ©2025";
         }
 		#endregion Program initialize
 

@@ -549,6 +549,7 @@ namespace SyriLio
                 msg_form.TopMost = true;
 
                 MessageBox.Show(msg_form, "The starting position should be smaller than ending position", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg_form.Dispose();
 
                 // Resetting the start re-raises ValueChanged, and that call commits the corrected
                 // bounds if they pass the remaining checks.
@@ -566,14 +567,16 @@ namespace SyriLio
                 msg_form.TopMost = true;
 
                 MessageBox.Show(msg_form, "The ending position should be bigger than starting position", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg_form.Dispose();
                 return;
             }
-            else if (ROI_xe_numeric.Value - ROI_xs_numeric.Value < 25 && ROI_ye_numeric.Value - ROI_ys_numeric.Value >= 25)
+            else if (ROI_xe_numeric.Value - ROI_xs_numeric.Value < 25)
             {
                 Form msg_form = new Form();
                 msg_form.TopMost = true;
 
                 MessageBox.Show(msg_form, "The width should be bigger than 25 % of image", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg_form.Dispose();
 
                 // The last committed ROI_xs tells which bound moved. If the start was raised, the
                 // end is pushed to 100, or else the start is stepped back by one. Each assignment
@@ -608,6 +611,7 @@ namespace SyriLio
                 msg_form.TopMost = true;
 
                 MessageBox.Show(msg_form, "The height should be bigger than 25 % of image", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                msg_form.Dispose();
 
                 // This is the same repair as for the width, applied to the vertical bounds.
                 if (ROI_ys_numeric.Value > ROI_ys)
@@ -657,7 +661,7 @@ namespace SyriLio
                 return;
 
             if (trg_pulse != TrgPulse_comboBox.SelectedIndex || good_read_beep != GdBeep_comboBox.SelectedIndex ||
-                good_read_beep_freq != (GdBeepFreq_comboBox.SelectedIndex + 1))
+                (GdBeepFreq_comboBox.Enabled && good_read_beep_freq != (GdBeepFreq_comboBox.SelectedIndex + 1)))
             {
                 trg_pulse = (byte)TrgPulse_comboBox.SelectedIndex;
                 if (GdBeepFreq_comboBox.Enabled)
@@ -804,29 +808,29 @@ namespace SyriLio
         /// </summary>
         private void Setting_Tab_DrawItem(object sender, DrawItemEventArgs e)
         {
-            System.Drawing.SolidBrush sb = new System.Drawing.SolidBrush(System.Drawing.Color.White );
+            System.Drawing.Brush sb = System.Drawing.Brushes.White;
 
             System.Drawing.Rectangle rect = this.Setting_Tab.ClientRectangle;
 
             e.Graphics.FillRectangle(sb, rect);
 
             System.Drawing.Rectangle r_sel = this.Setting_Tab.GetTabRect(0);
-            e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.DarkCyan), r_sel);
+            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, r_sel);
 
             System.Drawing.Rectangle r_signal = this.Setting_Tab.GetTabRect(1);
-            e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.MediumSlateBlue), r_signal);
+            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, r_signal);
 
             System.Drawing.Rectangle r_comp = this.Setting_Tab.GetTabRect(2);
-            e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.DarkCyan), r_comp);
+            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, r_comp);
 
             System.Drawing.Rectangle r_image = this.Setting_Tab.GetTabRect(3);
-            e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.MediumSlateBlue), r_image);
+            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, r_image);
 
             System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat();
             stringFormat.Alignment = System.Drawing.StringAlignment.Center;
 
-            System.Drawing.SolidBrush sb_title = new System.Drawing.SolidBrush(System.Drawing.Color.Gold);
-            System.Drawing.SolidBrush sb_button = new System.Drawing.SolidBrush(System.Drawing.Color.Azure);
+            System.Drawing.Brush sb_title = System.Drawing.Brushes.Gold;
+            System.Drawing.Brush sb_button = System.Drawing.Brushes.Azure;
 
             System.Drawing.Font bold_font = new System.Drawing.Font(Setting_Tab.Font, System.Drawing.FontStyle.Bold);
 
@@ -836,6 +840,9 @@ namespace SyriLio
 
                 e.Graphics.DrawString(Setting_Tab.TabPages[i].Text, i == e.Index ? bold_font : Setting_Tab.Font, i == e.Index? sb_title : sb_button, r, stringFormat);
             }
+
+            bold_font.Dispose();
+            stringFormat.Dispose();
         }
     }
 }

@@ -152,8 +152,8 @@ namespace SyriLio.Tests
 
 			Get<Button>(main, "about_button").PerformClick();
 
-			string raw_version = Assembly.GetEntryAssembly().GetName().Version.ToString();
-			Assert.Equal("Version: V" + raw_version.Remove(5) + "\r\nCopyright ©2025", version);
+			Version v = Assembly.GetEntryAssembly().GetName().Version;
+			Assert.Equal("Version: V" + v.Major + "." + v.Minor + "." + v.Build + "\r\nCopyright ©2025", version);
 		}
 
 		[Fact]
@@ -283,6 +283,13 @@ namespace SyriLio.Tests
 			bcr.Show();
 			Assert.Equal("NG", no_read.Text);
 			Assert.Equal(3, terminator.SelectedIndex);
+
+			// A reader without beep frequency hides its selector; the texts are still sent.
+			bcr.good_read_beep_freq = 0;
+			bcr.Hide();
+			bcr.Show();
+			Bcr<TextBox>("sw_scan_textBox").Text = "RUN";
+			Assert.Equal("RUN", reader.scan_cmd_str);
 		}
 
 		[Fact]
