@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace SyriLio
 {
 	/// <summary>
-	/// The owner fills the public fields and calls Upodate_Settings (or shows the form); edits come
+	/// The owner fills the public fields and calls Update_Settings (or shows the form); edits come
 	/// back through set_camera_setting. Both events are invoked without a null check, so they must
 	/// be subscribed first.
 	/// </summary>
@@ -70,7 +70,7 @@ namespace SyriLio
 			illum_led_comboBox.Items.Add(" Bottom + Center");
 		}
 
-		public void Upodate_Settings()
+		public void Update_Settings()
 		{
 			// Must be set before any SelectedIndex or Value assignment below, since each one
 			// raises a change handler.
@@ -147,7 +147,7 @@ namespace SyriLio
 			{
 				last_exp_value = exp_value;
 				last_gain_value = gain_value;
-				Upodate_Settings();
+				Update_Settings();
 			}
 			
 		}
@@ -185,7 +185,7 @@ namespace SyriLio
 				}
 				this.set_camera_setting.Invoke();
 				// Re-applies the fields so bars and labels match the new mode.
-				Upodate_Settings();
+				Update_Settings();
 			}			
 		}
 

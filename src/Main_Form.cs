@@ -132,7 +132,7 @@ namespace SyriLio
 			camera_form.exp_value = reader.exp_value;
 			camera_form.gain_value = reader.gain_value;
 			camera_form.enable_auto_mode = reader.enable_auto_mode;
-			camera_form.Upodate_Settings();
+			camera_form.Update_Settings();
 		}
 
 		/// <summary>
