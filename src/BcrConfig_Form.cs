@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;      // for registry
-using System.Resources;
-using System.Reflection;
 
 namespace SyriLio
 {
@@ -59,8 +57,6 @@ namespace SyriLio
             // The UI culture is read once here. Only zh-CN gets the Chinese item texts, and both
             // branches keep the same item order because indexes are what gets stored.
             localUI = Thread.CurrentThread.CurrentUICulture.Name;
-
-            ResourceManager rm = new ResourceManager("SyriLio.CodeMsg", Assembly.GetExecutingAssembly());
 
             if (localUI == "zh-CN")
             {
@@ -359,8 +355,7 @@ namespace SyriLio
                 // index 3 and "NG". A lone trailing LF matches none of these and stays in the
                 // text.
                 int length = no_read_str.Length;
-                byte[] sv_array = new byte[length];
-                sv_array = System.Text.Encoding.ASCII.GetBytes(no_read_str);
+                byte[] sv_array = System.Text.Encoding.ASCII.GetBytes(no_read_str);
 
                 no_read_comboBox.SelectedIndex = 0;
                 no_read_textBox.Text = no_read_str;
