@@ -803,29 +803,15 @@ namespace SyriLio
         /// </summary>
         private void Setting_Tab_DrawItem(object sender, DrawItemEventArgs e)
         {
-            System.Drawing.Brush sb = System.Drawing.Brushes.White;
+            e.Graphics.FillRectangle(System.Drawing.Brushes.White, this.Setting_Tab.ClientRectangle);
 
-            System.Drawing.Rectangle rect = this.Setting_Tab.ClientRectangle;
-
-            e.Graphics.FillRectangle(sb, rect);
-
-            System.Drawing.Rectangle r_sel = this.Setting_Tab.GetTabRect(0);
-            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, r_sel);
-
-            System.Drawing.Rectangle r_signal = this.Setting_Tab.GetTabRect(1);
-            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, r_signal);
-
-            System.Drawing.Rectangle r_comp = this.Setting_Tab.GetTabRect(2);
-            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, r_comp);
-
-            System.Drawing.Rectangle r_image = this.Setting_Tab.GetTabRect(3);
-            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, r_image);
+            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, this.Setting_Tab.GetTabRect(0));
+            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, this.Setting_Tab.GetTabRect(1));
+            e.Graphics.FillRectangle(System.Drawing.Brushes.DarkCyan, this.Setting_Tab.GetTabRect(2));
+            e.Graphics.FillRectangle(System.Drawing.Brushes.MediumSlateBlue, this.Setting_Tab.GetTabRect(3));
 
             System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat();
             stringFormat.Alignment = System.Drawing.StringAlignment.Center;
-
-            System.Drawing.Brush sb_title = System.Drawing.Brushes.Gold;
-            System.Drawing.Brush sb_button = System.Drawing.Brushes.Azure;
 
             System.Drawing.Font bold_font = new System.Drawing.Font(Setting_Tab.Font, System.Drawing.FontStyle.Bold);
 
@@ -833,7 +819,7 @@ namespace SyriLio
             {
                 System.Drawing.Rectangle r = Setting_Tab.GetTabRect(i);
 
-                e.Graphics.DrawString(Setting_Tab.TabPages[i].Text, i == e.Index ? bold_font : Setting_Tab.Font, i == e.Index? sb_title : sb_button, r, stringFormat);
+                e.Graphics.DrawString(Setting_Tab.TabPages[i].Text, i == e.Index ? bold_font : Setting_Tab.Font, i == e.Index ? System.Drawing.Brushes.Gold : System.Drawing.Brushes.Azure, r, stringFormat);
             }
 
             bold_font.Dispose();
